@@ -1,0 +1,13 @@
+using VallaLio.Seed.NLayer.Data.EntityFramework;
+using VallaLio.Solution.SmartLoyalty.Cms.Data.Context;
+using VallaLio.Solution.SmartLoyalty.Cms.Migrations;
+
+namespace VallaLio.Solution.SmartLoyalty.Cms.Data.Migrations
+{
+    /// <summary>
+    /// Ties the CMS context to the migrations Configuration above.
+    /// </summary>
+    internal class SmartLoyaltyCmsMigration : EfMigrateDatabaseToLatestVersion<SmartLoyaltyCmsContext, Configuration>
+    {
+    } 
+} 
