@@ -45,8 +45,8 @@ namespace VallaLio.Solution.SmartLoyalty.Cms.Migrations
                             Code = c.String(),
                             Name = c.String(),
                             Summary = c.String(),
-                            BeginDate = c.DateTimeOffset(nullable: false, precision: 7),
-                            EndDate = c.DateTimeOffset(nullable: false, precision: 7),
+                            ValidSinceDate = c.DateTimeOffset(nullable: false, precision: 7),
+                            ValidToDate = c.DateTimeOffset(nullable: false, precision: 7),
                             PublicationDate = c.DateTimeOffset(nullable: false, precision: 7),
                             CreateDate = c.DateTimeOffset(precision: 7),
                             ModificationDate = c.DateTimeOffset(precision: 7),
@@ -58,7 +58,7 @@ namespace VallaLio.Solution.SmartLoyalty.Cms.Migrations
                             Type = c.Int(),
                             Status = c.Int(),
                             VisualComponentDetailId = c.Int(),
-                            ImageUrl = c.String(nullable: false, maxLength: 128),
+                            Discriminator = c.String(nullable: false, maxLength: 128),
                         })
                 .PrimaryKey(t => t.Id)
                 .ForeignKey("SmlCms.VisualComponent", t => t.VisualComponentDetailId)
