@@ -29,7 +29,8 @@ namespace VallaLio.Solution.SmartLoyalty.Cms.Migrations
         {
             AddColumn("SmlCms.VisualComponent", "ValidSinceDate2", c => c.DateTime(nullable: true));
             AddColumn("SmlCms.VisualComponent", "ValidToDate2", c => c.DateTime(nullable: true));
-            Sql("update SmlCms.VisualComponent SET ValidSinceDate = '2017-01-01 01:00:00.0000000 +00:00', ValidToDate = '2017-01-01 01:00:00.0000000 +00:00' where ValidSinceDate = '0001-01-01 00:00:00.0000000 +00:00'");
+            Sql("update SmlCms.VisualComponent SET ValidSinceDate = '2017-01-01 01:00:00.0000000 +00:00' where ValidSinceDate = '0001-01-01 00:00:00.0000000 +00:00'");
+            Sql("update SmlCms.VisualComponent SET ValidToDate = '2017-01-01 01:00:00.0000000 +00:00' where ValidToDate = '0001-01-01 00:00:00.0000000 +00:00'");
             Sql("UPDATE SmlCms.VisualComponent SET ValidSinceDate2 = Convert(Datetime, ValidSinceDate),  ValidToDate2 = Convert(Datetime, ValidToDate)");
             DropColumn("SmlCms.VisualComponent", "ValidSinceDate");
             DropColumn("SmlCms.VisualComponent", "ValidToDate");
@@ -43,8 +44,8 @@ namespace VallaLio.Solution.SmartLoyalty.Cms.Migrations
 
         public override void Down()
         {
-            AlterColumn("SmlCms.VisualComponent", "ValidToDate", c => c.DateTime(nullable: false));
-            AlterColumn("SmlCms.VisualComponent", "ValidSinceDate", c => c.DateTime(nullable: false));
+            AlterColumn("SmlCms.VisualComponent", "ValidToDate", c => c.DateTimeOffset(nullable: false, precision: 7));
+            AlterColumn("SmlCms.VisualComponent", "ValidSinceDate", c => c.DateTimeOffset(nullable: false, precision: 7));
         }
     }
 }
