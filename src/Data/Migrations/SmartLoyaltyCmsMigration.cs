@@ -5,7 +5,7 @@ using VallaLio.Solution.SmartLoyalty.Cms.Migrations;
 namespace VallaLio.Solution.SmartLoyalty.Cms.Data.Migrations
 {
     /// <summary>
-    /// Ties the CMS context to the migrations Configuration above.
+    /// Ties the CMS context to its migrations Configuration (src/Migrations).
     /// </summary>
     internal class SmartLoyaltyCmsMigration : EfMigrateDatabaseToLatestVersion<SmartLoyaltyCmsContext, Configuration>
     {
